@@ -9,8 +9,7 @@ namespace Evvovik.Logging.Config
         /// </summary>
         public static string GetConfig()
         {
-            string tConfig = Resources.Config;                       
-            return tConfig;
+            return Resources.Config;
         }
     }
 }
